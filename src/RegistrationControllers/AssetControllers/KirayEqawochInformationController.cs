@@ -1,0 +1,9 @@
+namespace ZENNORIA.RegistrationControllers.AssetControllers
+{
+    /// <summary>
+    /// Has no members, so creating one gives nothing callable.
+    /// </summary>
+    public class KirayEqawochInformationController
+    {
+    }
+}

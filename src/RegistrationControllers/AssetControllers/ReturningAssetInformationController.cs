@@ -1,0 +1,9 @@
+namespace ZENNORIA.RegistrationControllers.AssetControllers
+{
+    /// <summary>
+    /// Has no members; instances carry no behavior.
+    /// </summary>
+    public class ReturningAssetInformationController
+    {
+    }
+}
