@@ -1,5 +1,4 @@
 using BridaRa.RegistrationEntities.HumanResourceEntities;
-using BridaRa.CertificateAndLetterEntity;
 
 namespace ZENNORIA.CertificatesAndLettersCcntroller
 {

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using Microsoft.Data.Sqlite;
+
+namespace BridaRa
+{
+    /// <summary>
+    /// The one database helper of the entities. Values go in as parameters @p0, @p1... in the order given;
+    /// a DateTime is bound as its date (yyyy-MM-dd). Schema.sql runs once per connection string. Inside
+    /// Transaction every call runs on the transaction's connection.
+    /// </summary>
+    public static class DataAccess
+    {
+        public static string ConnectionString { get; set; } = "Data Source=BridaRa.db";
+        private static readonly HashSet<string> prepared = new HashSet<string>();
+        private static readonly string schema =
+            new StreamReader(typeof(DataAccess).Assembly.GetManifestResourceStream("BridaRa.Schema.sql")).ReadToEnd();
+        [ThreadStatic] private static SqliteTransaction current;
+
+        public static DataTable Query(string sql, params object[] args)
+        {
+            return Run(sql, args, cmd =>
+            {
+                DataTable table = new DataTable();
+                using SqliteDataReader reader = cmd.ExecuteReader();
+                for (int i = 0; i < reader.FieldCount; i++) table.Columns.Add(reader.GetName(i), typeof(object));
+                object[] values = new object[reader.FieldCount];
+                while (reader.Read()) { reader.GetValues(values); table.Rows.Add(values); }
+                return table;
+            });
+        }
+
+        /// <summary>True when the write changed a row; false when none matched or the database refused it.</summary>
+        public static bool Execute(string sql, params object[] args)
+        {
+            try { return Run(sql, args, cmd => cmd.ExecuteNonQuery()) > 0; }
+            catch (SqliteException) { return false; }
+        }
+
+        /// <summary>The first column of the first row; null when there is no row or it holds NULL.</summary>
+        public static object Scalar(string sql, params object[] args)
+        {
+            object value = Run(sql, args, cmd => cmd.ExecuteScalar());
+            return value is DBNull ? null : value;
+        }
+
+        /// <summary>Inserts the row's keys that are columns of the table; gives the new id, 0 when refused.</summary>
+        public static long Insert(string table, Dictionary<string, string> row)
+        {
+            string[] columns = Columns(table, row).ToArray();
+            string sql = "INSERT INTO " + table + " (" + string.Join(", ", columns) + ") VALUES ("
+                + string.Join(", ", columns.Select((c, i) => "@p" + i)) + ") RETURNING id";
+            try { return Convert.ToInt64(Scalar(sql, columns.Select(c => row[c]).ToArray())); }
+            catch (SqliteException) { return 0; }
+        }
+
+        /// <summary>Sets the row's keys that are columns of the table on the row whose id is row["id"].</summary>
+        public static bool Update(string table, Dictionary<string, string> row)
+        {
+            string[] columns = Columns(table, row).Where(c => c != "id").ToArray();
+            string sql = "UPDATE " + table + " SET " + string.Join(", ", columns.Select((c, i) => c + " = @p" + i))
+                + " WHERE id = @p" + columns.Length;
+            return row.ContainsKey("id") && Execute(sql, columns.Select(c => row[c]).Append(row["id"]).ToArray());
+        }
+
+        /// <summary>Runs the work in one transaction, committed only when it returns true.</summary>
+        public static bool Transaction(Func<bool> work)
+        {
+            if (current != null) return work();
+            using SqliteConnection connection = Open();
+            using (current = connection.BeginTransaction())
+            {
+                try { if (!work()) return false; current.Commit(); return true; }
+                catch (SqliteException) { return false; }
+                finally { current = null; }
+            }
+        }
+
+        private static IEnumerable<string> Columns(string table, Dictionary<string, string> row) =>
+            Query("SELECT name FROM pragma_table_info(@p0)", table).Rows.Cast<DataRow>().Select(r => (string)r[0]).Where(row.ContainsKey);
+
+        private static T Run<T>(string sql, object[] args, Func<SqliteCommand, T> body)
+        {
+            SqliteConnection connection = current != null ? current.Connection : Open();
+            try
+            {
+                using SqliteCommand cmd = new SqliteCommand(sql, connection, current);
+                for (int i = 0; i < args.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, args[i] is DateTime d ? d.ToString("yyyy-MM-dd") : args[i] ?? DBNull.Value);
+                return body(cmd);
+            }
+            finally { if (current == null) connection.Dispose(); }
+        }
+
+        private static SqliteConnection Open()
+        {
+            SqliteConnection connection = new SqliteConnection(ConnectionString);
+            connection.Open();
+            lock (prepared)
+                if (prepared.Add(ConnectionString)) new SqliteCommand(schema, connection).ExecuteNonQuery();
+            return connection;
+        }
+    }
+}
