@@ -16,3 +16,8 @@ CREATE TABLE IF NOT EXISTS kifya_name (id INTEGER PRIMARY KEY, name TEXT);
 
 -- Employees
 CREATE TABLE IF NOT EXISTS employee (id INTEGER PRIMARY KEY, name TEXT, image BLOB);
+
+-- Users, identities and roles
+CREATE TABLE IF NOT EXISTS app_user (id INTEGER PRIMARY KEY, full_name TEXT, position TEXT);
+CREATE TABLE IF NOT EXISTS role (id INTEGER PRIMARY KEY, name TEXT);
+CREATE TABLE IF NOT EXISTS user_identity (id INTEGER PRIMARY KEY, app_user_id INTEGER, user_name TEXT, role_id INTEGER, salt TEXT, password_hash TEXT);
