@@ -16,3 +16,8 @@ CREATE TABLE IF NOT EXISTS kifya_name (id INTEGER PRIMARY KEY, name TEXT);
 
 -- Employees
 CREATE TABLE IF NOT EXISTS employee (id INTEGER PRIMARY KEY, name TEXT, image BLOB);
+
+-- Finance
+CREATE TABLE IF NOT EXISTS liyu_liyu_kifya (id INTEGER PRIMARY KEY, kifya_name_id INTEGER, amount REAL, payer TEXT, kifya_date TEXT, description TEXT);
+CREATE TABLE IF NOT EXISTS liyu_liyu_wochi (id INTEGER PRIMARY KEY, kifya_name_id INTEGER, amount REAL, requester TEXT, wochi_date TEXT, description TEXT, status TEXT, boss_name TEXT, boss_date TEXT, boss_comment TEXT, finance_user_id INTEGER, finance_date TEXT);
+CREATE TABLE IF NOT EXISTS niwaye_mebea (id INTEGER PRIMARY KEY, giver TEXT, description TEXT, amount REAL, mebea_date TEXT);
