@@ -21,3 +21,8 @@ CREATE TABLE IF NOT EXISTS employee (id INTEGER PRIMARY KEY, name TEXT, image BL
 CREATE TABLE IF NOT EXISTS app_user (id INTEGER PRIMARY KEY, full_name TEXT, position TEXT);
 CREATE TABLE IF NOT EXISTS role (id INTEGER PRIMARY KEY, name TEXT);
 CREATE TABLE IF NOT EXISTS user_identity (id INTEGER PRIMARY KEY, app_user_id INTEGER, user_name TEXT, role_id INTEGER, salt TEXT, password_hash TEXT);
+
+-- Finance
+CREATE TABLE IF NOT EXISTS liyu_liyu_kifya (id INTEGER PRIMARY KEY, kifya_name_id INTEGER, amount REAL, payer TEXT, kifya_date TEXT, description TEXT);
+CREATE TABLE IF NOT EXISTS liyu_liyu_wochi (id INTEGER PRIMARY KEY, kifya_name_id INTEGER, amount REAL, requester TEXT, wochi_date TEXT, description TEXT, status TEXT, boss_name TEXT, boss_date TEXT, boss_comment TEXT, finance_user_id INTEGER, finance_date TEXT);
+CREATE TABLE IF NOT EXISTS niwaye_mebea (id INTEGER PRIMARY KEY, giver TEXT, description TEXT, amount REAL, mebea_date TEXT);
