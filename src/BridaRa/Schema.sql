@@ -16,3 +16,16 @@ CREATE TABLE IF NOT EXISTS kifya_name (id INTEGER PRIMARY KEY, name TEXT);
 
 -- Employees
 CREATE TABLE IF NOT EXISTS employee (id INTEGER PRIMARY KEY, name TEXT, image BLOB);
+
+-- Church registers
+CREATE TABLE IF NOT EXISTS elet_kirstina (id INTEGER PRIMARY KEY, full_name TEXT, kirstina_name TEXT, birth_date TEXT, father_name TEXT,
+  mother_name TEXT, god_parent_name TEXT, priest_name TEXT, baptism_date TEXT, picture BLOB, status TEXT, boss_name TEXT, boss_date TEXT);
+CREATE TABLE IF NOT EXISTS gabcha (id INTEGER PRIMARY KEY, mushiraw_name TEXT, mushiraw_kirstina_name TEXT, mushiraw_birth_date TEXT,
+  mushirit_name TEXT, mushirit_kirstina_name TEXT, mushirit_birth_date TEXT, marriage_date TEXT, priest_name TEXT, mushiraw_picture BLOB,
+  mushirit_picture BLOB, description TEXT, status TEXT, boss_name TEXT, boss_date TEXT);
+CREATE TABLE IF NOT EXISTS gabcha_miskir (id INTEGER PRIMARY KEY, gabcha_id INTEGER, name TEXT, address TEXT);
+CREATE TABLE IF NOT EXISTS sebeka_gubae_abal (id INTEGER PRIMARY KEY, full_name TEXT, kirstina_name TEXT, sex TEXT, birth_date TEXT,
+  occupation TEXT, city TEXT, kebele TEXT, house_number TEXT, email TEXT, picture BLOB, picture_description TEXT, registration_date TEXT);
+CREATE TABLE IF NOT EXISTS sebeka_gubae_abal_phone (id INTEGER PRIMARY KEY, sebeka_gubae_abal_id INTEGER, phone TEXT);
+CREATE TABLE IF NOT EXISTS sebeka_gubae_abal_family (id INTEGER PRIMARY KEY, sebeka_gubae_abal_id INTEGER, full_name TEXT,
+  family_relationship_id INTEGER, sex TEXT, birth_date TEXT);
