@@ -16,3 +16,15 @@ CREATE TABLE IF NOT EXISTS kifya_name (id INTEGER PRIMARY KEY, name TEXT);
 
 -- Employees
 CREATE TABLE IF NOT EXISTS employee (id INTEGER PRIMARY KEY, name TEXT, image BLOB);
+
+-- Assets
+CREATE TABLE IF NOT EXISTS quse_type_name (id INTEGER PRIMARY KEY, name TEXT);
+CREATE TABLE IF NOT EXISTS qusaquse (id INTEGER PRIMARY KEY, quse_type_name_id INTEGER, name TEXT, code TEXT, source_type INTEGER, available_quantity INTEGER DEFAULT 0, registration_date TEXT);
+CREATE TABLE IF NOT EXISTS yizota (id INTEGER PRIMARY KEY, name TEXT, location TEXT, area REAL, registration_date TEXT);
+CREATE TABLE IF NOT EXISTS house (id INTEGER PRIMARY KEY, house_type_id INTEGER, code TEXT, location TEXT, for_rent INTEGER, taken INTEGER DEFAULT 0, registration_date TEXT);
+CREATE TABLE IF NOT EXISTS asset_price (id INTEGER PRIMARY KEY, qusaquse_id INTEGER, house_id INTEGER, estimated_price REAL, estimated_date TEXT, improved_price REAL, improved_date TEXT);
+CREATE TABLE IF NOT EXISTS asset_purchase_request (id INTEGER PRIMARY KEY, name TEXT, quantity INTEGER, reason TEXT, requester_name TEXT, request_date TEXT, status TEXT DEFAULT 'requested',
+  boss_name TEXT, boss_date TEXT, boss_comment TEXT, store_keeper_name TEXT, store_keeper_date TEXT);
+CREATE TABLE IF NOT EXISTS asset_transaction (id INTEGER PRIMARY KEY, kind INTEGER, qusaquse_id INTEGER, quantity INTEGER, house_id INTEGER, receiver_name TEXT, price REAL, reason TEXT,
+  request_date TEXT, return_date TEXT, status TEXT DEFAULT 'requested', boss_name TEXT, boss_date TEXT, boss_comment TEXT, finance_user_id INTEGER, finance_date TEXT,
+  store_keeper_name TEXT, store_keeper_date TEXT, returned_date TEXT, return_comment TEXT, return_store_keeper_id INTEGER);
