@@ -39,3 +39,15 @@ CREATE TABLE IF NOT EXISTS sebeka_gubae_abal (id INTEGER PRIMARY KEY, full_name 
 CREATE TABLE IF NOT EXISTS sebeka_gubae_abal_phone (id INTEGER PRIMARY KEY, sebeka_gubae_abal_id INTEGER, phone TEXT);
 CREATE TABLE IF NOT EXISTS sebeka_gubae_abal_family (id INTEGER PRIMARY KEY, sebeka_gubae_abal_id INTEGER, full_name TEXT,
   family_relationship_id INTEGER, sex TEXT, birth_date TEXT);
+
+-- Assets
+CREATE TABLE IF NOT EXISTS quse_type_name (id INTEGER PRIMARY KEY, name TEXT);
+CREATE TABLE IF NOT EXISTS qusaquse (id INTEGER PRIMARY KEY, quse_type_name_id INTEGER, name TEXT, code TEXT, source_type INTEGER, available_quantity INTEGER DEFAULT 0, registration_date TEXT);
+CREATE TABLE IF NOT EXISTS yizota (id INTEGER PRIMARY KEY, name TEXT, location TEXT, area REAL, registration_date TEXT);
+CREATE TABLE IF NOT EXISTS house (id INTEGER PRIMARY KEY, house_type_id INTEGER, code TEXT, location TEXT, for_rent INTEGER, taken INTEGER DEFAULT 0, registration_date TEXT);
+CREATE TABLE IF NOT EXISTS asset_price (id INTEGER PRIMARY KEY, qusaquse_id INTEGER, house_id INTEGER, estimated_price REAL, estimated_date TEXT, improved_price REAL, improved_date TEXT);
+CREATE TABLE IF NOT EXISTS asset_purchase_request (id INTEGER PRIMARY KEY, name TEXT, quantity INTEGER, reason TEXT, requester_name TEXT, request_date TEXT, status TEXT DEFAULT 'requested',
+  boss_name TEXT, boss_date TEXT, boss_comment TEXT, store_keeper_name TEXT, store_keeper_date TEXT);
+CREATE TABLE IF NOT EXISTS asset_transaction (id INTEGER PRIMARY KEY, kind INTEGER, qusaquse_id INTEGER, quantity INTEGER, house_id INTEGER, receiver_name TEXT, price REAL, reason TEXT,
+  request_date TEXT, return_date TEXT, status TEXT DEFAULT 'requested', boss_name TEXT, boss_date TEXT, boss_comment TEXT, finance_user_id INTEGER, finance_date TEXT,
+  store_keeper_name TEXT, store_keeper_date TEXT, returned_date TEXT, return_comment TEXT, return_store_keeper_id INTEGER);
