@@ -129,15 +129,7 @@ namespace BridaRa.RegistrationEntities.HumanResourceEntities
 
         private static bool AddPhones(object abalId, DataTable phone)
         {
-            foreach (DataRow row in phone.Rows)
-            {
-                Dictionary<string, string> values = new Dictionary<string, string>();
-                foreach (DataColumn column in phone.Columns) values[column.ColumnName] = row[column].ToString();
-                values.Remove("id");
-                values["sebeka_gubae_abal_id"] = abalId.ToString();
-                if (DataAccess.Insert("sebeka_gubae_abal_phone", values) == 0) return false;
-            }
-            return true;
+            return DataAccess.InsertRows("sebeka_gubae_abal_phone", phone, "sebeka_gubae_abal_id", abalId);
         }
     }
 }
