@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BridaRa.RegistrationEntities.HumanResourceEntities;
+using BridaRa.RegistrationEntity;
 using System.Data;
 namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
 {
@@ -23,13 +24,12 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
 
         }
         /// <summary>
-        /// The phones table is accepted but not passed on. Only referenceData reaches the entity,
-        /// so phone rows given here are never saved by this call.
+        /// Saves the reference with its phone rows.
         /// </summary>
         public bool SaveReferenceData(Dictionary<String, String> referenceData, DataTable phones)
         {
             AgelgayInformationEntity agelgayInformationEntity = new AgelgayInformationEntity();
-            return agelgayInformationEntity.SaveReferenceData(referenceData);
+            return agelgayInformationEntity.SaveReferenceData(referenceData, phones);
 
         }
         public DataTable LoadAgelgayInformation()
@@ -144,12 +144,11 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
             agelgayInformationEntity.RemoveReferencePhoneAdrees(referenceId);
         }
         /// <summary>
-        /// The body is empty, so calling this method has no effect. SetSiraZerfSalary is the one
-        /// that forwards to the entity.
+        /// Sets the employee's department, given by its name, and salary.
         /// </summary>
         public void SetSiraZerf(int ageId, string siraZerf, int nSalary)
         {
-
+            new AgelgayInformationEntity().SetSiraZerfSalary(ageId, new AgelglotZerfEntity().GetIdByName(siraZerf), nSalary);
         }
         /// <summary>
         /// siraZerf is an int and nSalary a decimal here. These differ from the types in
