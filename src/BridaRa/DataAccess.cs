@@ -45,13 +45,13 @@ namespace BridaRa
             return Refusable(() => Convert.ToInt64(Scalar(sql, columns.Select(c => row[c]).ToArray())), 0L);
         }
 
-        /// <summary>Inserts each row of a child table (columns named as the table's), its parentColumn set to parentId.</summary>
+        /// <summary>Inserts each row of a child table (columns named as the table's; empty cells left out), its parentColumn set to parentId.</summary>
         public static bool InsertRows(string table, DataTable rows, string parentColumn, object parentId)
         {
             foreach (DataRow row in rows.Rows)
             {
-                Dictionary<string, string> values = rows.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => row[c].ToString());
-                values.Remove("id");
+                Dictionary<string, string> values = rows.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "id" && !(row[c] is DBNull))
+                    .ToDictionary(c => c.ColumnName, c => Convert.ToString(row[c]));
                 values[parentColumn] = parentId.ToString();
                 if (Insert(table, values) == 0) return false;
             }
