@@ -61,3 +61,14 @@ CREATE TABLE IF NOT EXISTS asset_purchase_request (id INTEGER PRIMARY KEY, name 
 CREATE TABLE IF NOT EXISTS asset_transaction (id INTEGER PRIMARY KEY, kind INTEGER, qusaquse_id INTEGER, quantity INTEGER, house_id INTEGER, receiver_name TEXT, price REAL, reason TEXT,
   request_date TEXT, return_date TEXT, status TEXT DEFAULT 'requested', boss_name TEXT, boss_date TEXT, boss_comment TEXT, finance_user_id INTEGER, finance_date TEXT,
   store_keeper_name TEXT, store_keeper_date TEXT, returned_date TEXT, return_comment TEXT, return_store_keeper_id INTEGER);
+
+-- Staff requests
+CREATE TABLE IF NOT EXISTS edget_ziwuwur (id INTEGER PRIMARY KEY, agelgay_id INTEGER, change_type INTEGER, agelglot_zerf_id INTEGER, salary REAL, reason TEXT,
+  request_date TEXT, status TEXT, boss_name TEXT, boss_date TEXT, boss_comment TEXT, hr_name TEXT, hr_date TEXT);
+CREATE TABLE IF NOT EXISTS wukilina (id INTEGER PRIMARY KEY, agelgay_id INTEGER, place TEXT, reason TEXT, start_date TEXT, end_date TEXT,
+  request_date TEXT, status TEXT, boss_name TEXT, boss_date TEXT, boss_comment TEXT, hr_name TEXT, hr_date TEXT);
+CREATE TABLE IF NOT EXISTS wukilina_abnet (id INTEGER PRIMARY KEY, wukilina_id INTEGER, yeabnet_temhrt_dereja_id INTEGER, place TEXT, finish_date TEXT);
+CREATE TABLE IF NOT EXISTS sinbet_egeda_mot_tureta (id INTEGER PRIMARY KEY, agelgay_id INTEGER, type INTEGER, reason TEXT, end_date TEXT,
+  request_date TEXT, status TEXT, boss_name TEXT, boss_date TEXT, boss_comment TEXT, hr_name TEXT, hr_date TEXT);
+CREATE TABLE IF NOT EXISTS annual_leave (id INTEGER PRIMARY KEY, agelgay_id INTEGER, start_date TEXT, requested_days INTEGER, remaining_days INTEGER, reason TEXT,
+  request_date TEXT, status TEXT, boss_name TEXT, boss_date TEXT, boss_comment TEXT, hr_name TEXT, hr_date TEXT, return_date TEXT);
