@@ -61,3 +61,10 @@ CREATE TABLE IF NOT EXISTS asset_purchase_request (id INTEGER PRIMARY KEY, name 
 CREATE TABLE IF NOT EXISTS asset_transaction (id INTEGER PRIMARY KEY, kind INTEGER, qusaquse_id INTEGER, quantity INTEGER, house_id INTEGER, receiver_name TEXT, price REAL, reason TEXT,
   request_date TEXT, return_date TEXT, status TEXT DEFAULT 'requested', boss_name TEXT, boss_date TEXT, boss_comment TEXT, finance_user_id INTEGER, finance_date TEXT,
   store_keeper_name TEXT, store_keeper_date TEXT, returned_date TEXT, return_comment TEXT, return_store_keeper_id INTEGER);
+
+-- Allocations
+CREATE TABLE IF NOT EXISTS shumet_shiret (id INTEGER PRIMARY KEY, agelgay_id INTEGER, agelglot_shumet_id INTEGER, appointed INTEGER, shumet_date TEXT,
+  letter_number TEXT, letter_date TEXT, description TEXT);
+CREATE TABLE IF NOT EXISTS medebegna_zewotir (id INTEGER PRIMARY KEY, agelgay_id INTEGER, allocation_date TEXT, description TEXT);
+CREATE TABLE IF NOT EXISTS medebegna_zewotir_medib (id INTEGER PRIMARY KEY, medebegna_zewotir_id INTEGER, agelglot_medib_id INTEGER);
+CREATE TABLE IF NOT EXISTS office_home_allocation (id INTEGER PRIMARY KEY, agelgay_id INTEGER, house_id INTEGER, allocation_date TEXT, description TEXT);

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using BridaRa.RegistrationEntities.AssetEntities;
+
+namespace BridaRa.AllocationEntities
+{
+    /// <summary>
+    /// Houses given to staff (office_home_allocation), listed with the employee's name, the house's code and type.
+    /// </summary>
+    public class OfficeHomeAllocationsEntity
+    {
+        private const string Select = "SELECT o.*, a.full_name AS agelgay_name, h.code AS house_code, t.name AS house_type_name FROM office_home_allocation o "
+            + "LEFT JOIN agelgay a ON a.id = o.agelgay_id LEFT JOIN house h ON h.id = o.house_id LEFT JOIN house_type t ON t.id = h.house_type_id ";
+
+        /// <summary>
+        /// Gives the house haData["house_id"] to the employee and marks it taken, in one transaction; false unless the house is
+        /// free (given free, for_rent 0, and not taken).
+        /// </summary>
+        public bool SaveAlloacatedHouseData(Dictionary<string, string> haData)
+        {
+            HouseEntity houses = new HouseEntity();
+            return DataAccess.Transaction(() =>
+            {
+                DataTable house = houses.LoadHousData(Convert.ToInt32(haData.GetValueOrDefault("house_id")));
+                if (house.Rows.Count == 0 || !Equals(house.Rows[0]["for_rent"], 0L) || !Equals(house.Rows[0]["taken"], 0L)
+                    || DataAccess.Insert("office_home_allocation", haData) == 0) return false;
+                houses.SetRentHousStatus((string)house.Rows[0]["code"]);
+                return true;
+            });
+        }
+
+        public DataTable LoadAllocatedouseInformation()
+        {
+            return DataAccess.Query(Select + "ORDER BY o.allocation_date");
+        }
+
+        public DataTable LoadAllocatedouseInformation(int id)
+        {
+            return DataAccess.Query(Select + "WHERE o.id = @p0", id);
+        }
+
+        public bool UpdateAlloacatedHouseData(Dictionary<string, string> haData)
+        {
+            return DataAccess.Update("office_home_allocation", haData);
+        }
+    }
+}
