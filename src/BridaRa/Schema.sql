@@ -72,3 +72,10 @@ CREATE TABLE IF NOT EXISTS sinbet_egeda_mot_tureta (id INTEGER PRIMARY KEY, agel
   request_date TEXT, status TEXT, boss_name TEXT, boss_date TEXT, boss_comment TEXT, hr_name TEXT, hr_date TEXT);
 CREATE TABLE IF NOT EXISTS annual_leave (id INTEGER PRIMARY KEY, agelgay_id INTEGER, start_date TEXT, requested_days INTEGER, remaining_days INTEGER, reason TEXT,
   request_date TEXT, status TEXT, boss_name TEXT, boss_date TEXT, boss_comment TEXT, hr_name TEXT, hr_date TEXT, return_date TEXT);
+
+-- Allocations
+CREATE TABLE IF NOT EXISTS shumet_shiret (id INTEGER PRIMARY KEY, agelgay_id INTEGER, agelglot_shumet_id INTEGER, appointed INTEGER, shumet_date TEXT,
+  letter_number TEXT, letter_date TEXT, description TEXT);
+CREATE TABLE IF NOT EXISTS medebegna_zewotir (id INTEGER PRIMARY KEY, agelgay_id INTEGER, allocation_date TEXT, description TEXT);
+CREATE TABLE IF NOT EXISTS medebegna_zewotir_medib (id INTEGER PRIMARY KEY, medebegna_zewotir_id INTEGER, agelglot_medib_id INTEGER);
+CREATE TABLE IF NOT EXISTS office_home_allocation (id INTEGER PRIMARY KEY, agelgay_id INTEGER, house_id INTEGER, allocation_date TEXT, description TEXT);
