@@ -39,10 +39,10 @@ CREATE TABLE IF NOT EXISTS niwaye_mebea (id INTEGER PRIMARY KEY, giver TEXT, des
 
 -- Church registers
 CREATE TABLE IF NOT EXISTS elet_kirstina (id INTEGER PRIMARY KEY, full_name TEXT, kirstina_name TEXT, birth_date TEXT, father_name TEXT,
-  mother_name TEXT, god_parent_name TEXT, priest_name TEXT, baptism_date TEXT, picture BLOB, status TEXT, boss_name TEXT, boss_date TEXT);
+  mother_name TEXT, god_parent_name TEXT, priest_name TEXT, baptism_date TEXT, picture BLOB, status TEXT, boss_name TEXT, boss_date TEXT, boss_comment TEXT);
 CREATE TABLE IF NOT EXISTS gabcha (id INTEGER PRIMARY KEY, mushiraw_name TEXT, mushiraw_kirstina_name TEXT, mushiraw_birth_date TEXT,
   mushirit_name TEXT, mushirit_kirstina_name TEXT, mushirit_birth_date TEXT, marriage_date TEXT, priest_name TEXT, mushiraw_picture BLOB,
-  mushirit_picture BLOB, description TEXT, status TEXT, boss_name TEXT, boss_date TEXT);
+  mushirit_picture BLOB, description TEXT, status TEXT, boss_name TEXT, boss_date TEXT, boss_comment TEXT);
 CREATE TABLE IF NOT EXISTS gabcha_miskir (id INTEGER PRIMARY KEY, gabcha_id INTEGER, name TEXT, address TEXT);
 CREATE TABLE IF NOT EXISTS sebeka_gubae_abal (id INTEGER PRIMARY KEY, full_name TEXT, kirstina_name TEXT, sex TEXT, birth_date TEXT,
   occupation TEXT, city TEXT, kebele TEXT, house_number TEXT, email TEXT, picture BLOB, picture_description TEXT, registration_date TEXT);

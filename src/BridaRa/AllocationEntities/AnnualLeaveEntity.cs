@@ -54,13 +54,11 @@ namespace BridaRa.AllocationEntities
         }
 
         /// <summary>
-        /// Reads "id" and "decision" ('confirmed' or 'rejected') besides boss_name, boss_date, boss_comment; decides only a 'requested' row.
+        /// The boss decides a 'requested' row: see RequestSteps.BossDecides.
         /// </summary>
         public bool SendBossAnnuaLeaveConfirmationData(Dictionary<string, string> alBossData)
         {
-            return DataAccess.Execute("UPDATE annual_leave SET status = 'boss-' || @p0, boss_name = @p1, boss_date = @p2, boss_comment = @p3"
-                + " WHERE id = @p4 AND status = 'requested' AND @p0 IN ('confirmed', 'rejected')", alBossData.GetValueOrDefault("decision"),
-                alBossData.GetValueOrDefault("boss_name"), alBossData.GetValueOrDefault("boss_date"), alBossData.GetValueOrDefault("boss_comment"), alBossData.GetValueOrDefault("id"));
+            return RequestSteps.BossDecides("annual_leave", alBossData);
         }
 
         public DataTable LoadBossConfirmedAnnualLeave()

@@ -43,16 +43,11 @@ namespace BridaRa.FinancialEntities
         }
 
         /// <summary>
-        /// Reads "id" and "decision" ('confirmed' or 'rejected') besides boss_name, boss_date, boss_comment;
-        /// decides only a 'requested' expense.
+        /// The boss decides a 'requested' row: see RequestSteps.BossDecides.
         /// </summary>
         public bool SendBossWochiConfirmationData(Dictionary<string, string> bossData)
         {
-            string decision = bossData.GetValueOrDefault("decision");
-            if (decision != "confirmed" && decision != "rejected") return false;
-            return DataAccess.Execute("UPDATE liyu_liyu_wochi SET status = @p0, boss_name = @p1, boss_date = @p2, boss_comment = @p3 WHERE id = @p4 AND status = 'requested'",
-                "boss-" + decision, bossData.GetValueOrDefault("boss_name"), bossData.GetValueOrDefault("boss_date"),
-                bossData.GetValueOrDefault("boss_comment"), bossData.GetValueOrDefault("id"));
+            return RequestSteps.BossDecides("liyu_liyu_wochi", bossData);
         }
 
         public DataTable LoadBossUnConfirmedWochiInformationForBoss()

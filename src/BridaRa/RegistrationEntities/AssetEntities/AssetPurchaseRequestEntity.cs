@@ -46,13 +46,11 @@ namespace BridaRa.RegistrationEntities.AssetEntities
         }
 
         /// <summary>
-        /// Reads "decision" ('confirmed' or 'rejected'); acts only on a 'requested' row.
+        /// The boss decides a 'requested' row: see RequestSteps.BossDecides.
         /// </summary>
         public bool SendBossPuchaseRequestConfirmationData(Dictionary<string, string> bossData)
         {
-            return DataAccess.Execute("UPDATE asset_purchase_request SET status = 'boss-' || @p0, boss_name = @p1, boss_date = @p2, boss_comment = @p3"
-                + " WHERE id = @p4 AND status = 'requested' AND @p0 IN ('confirmed', 'rejected')", bossData["decision"],
-                bossData.GetValueOrDefault("boss_name"), bossData.GetValueOrDefault("boss_date"), bossData.GetValueOrDefault("boss_comment"), bossData["id"]);
+            return RequestSteps.BossDecides("asset_purchase_request", bossData);
         }
 
         public bool AssurePurchaseRequest(string skName, string Date, int requestId)

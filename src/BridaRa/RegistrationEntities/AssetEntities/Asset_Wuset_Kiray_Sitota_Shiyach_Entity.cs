@@ -57,13 +57,11 @@ namespace BridaRa.RegistrationEntities.AssetEntities
         }
 
         /// <summary>
-        /// Reads "decision" ('confirmed' or 'rejected'); acts only on a 'requested' row.
+        /// The boss decides a 'requested' row: see RequestSteps.BossDecides.
         /// </summary>
         public bool SendBossConfirmationData(Dictionary<string, string> bcData)
         {
-            return DataAccess.Execute("UPDATE asset_transaction SET status = 'boss-' || @p0, boss_name = @p1, boss_date = @p2, boss_comment = @p3"
-                + " WHERE id = @p4 AND status = 'requested' AND @p0 IN ('confirmed', 'rejected')", bcData["decision"],
-                bcData.GetValueOrDefault("boss_name"), bcData.GetValueOrDefault("boss_date"), bcData.GetValueOrDefault("boss_comment"), bcData["id"]);
+            return RequestSteps.BossDecides("asset_transaction", bcData);
         }
 
         /// <summary>

@@ -342,15 +342,11 @@ namespace BridaRa.RegistrationEntities.HumanResourceEntities
         }
 
         /// <summary>
-        /// The boss decides a 'requested' recruitment: bossData holds "id", "decision" ('confirmed' or 'rejected'),
-        /// boss_name, boss_date, boss_comment.
+        /// The boss decides a 'requested' row: see RequestSteps.BossDecides.
         /// </summary>
         public bool SendBossRecurementConfirmationData(Dictionary<string, string> bossData)
         {
-            string status = bossData.GetValueOrDefault("decision") == "confirmed" ? "boss-confirmed" : "boss-rejected";
-            return DataAccess.Execute("UPDATE agelgay SET status = @p1, boss_name = @p2, boss_date = @p3, boss_comment = @p4 "
-                + "WHERE id = @p0 AND status = 'requested'", bossData.GetValueOrDefault("id"), status,
-                bossData.GetValueOrDefault("boss_name"), bossData.GetValueOrDefault("boss_date"), bossData.GetValueOrDefault("boss_comment"));
+            return RequestSteps.BossDecides("agelgay", bossData);
         }
 
         /// <summary>

@@ -52,13 +52,11 @@ namespace BridaRa.RegistrationEntities.HumanResourceEntities
         }
 
         /// <summary>
-        /// Reads "id" and "decision" ('confirmed' or 'rejected') besides boss_name, boss_date, boss_comment; decides only a 'requested' row.
+        /// The boss decides a 'requested' row: see RequestSteps.BossDecides.
         /// </summary>
         public bool SendBossEdgetZiwuwuwrConfirmationData(Dictionary<string, string> conData)
         {
-            return DataAccess.Execute("UPDATE edget_ziwuwur SET status = 'boss-' || @p0, boss_name = @p1, boss_date = @p2, boss_comment = @p3"
-                + " WHERE id = @p4 AND status = 'requested' AND @p0 IN ('confirmed', 'rejected')", conData.GetValueOrDefault("decision"),
-                conData.GetValueOrDefault("boss_name"), conData.GetValueOrDefault("boss_date"), conData.GetValueOrDefault("boss_comment"), conData.GetValueOrDefault("id"));
+            return RequestSteps.BossDecides("edget_ziwuwur", conData);
         }
 
         public DataTable LoadHRUnconfirmedEdgetZiwuwur()

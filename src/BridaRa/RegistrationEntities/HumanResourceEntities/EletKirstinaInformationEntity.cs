@@ -42,8 +42,8 @@ namespace BridaRa.RegistrationEntities.HumanResourceEntities
         /// </summary>
         public bool LoadKirstnaInformationFForBoss(int kirstinaId, string UserId, string confirmationType, string date)
         {
-            return DataAccess.Execute("UPDATE elet_kirstina SET status = 'boss-' || @p2, boss_name = @p1, boss_date = @p3 "
-                + "WHERE id = @p0 AND status = 'requested' AND @p2 IN ('confirmed', 'rejected')", kirstinaId, UserId, confirmationType, date);
+            return RequestSteps.BossDecides("elet_kirstina", new Dictionary<string, string>
+                { ["id"] = kirstinaId.ToString(), ["decision"] = confirmationType, ["boss_name"] = UserId, ["boss_date"] = date });
         }
 
         /// <summary>

@@ -82,8 +82,8 @@ namespace BridaRa.RegistrationEntities.HumanResourceEntities
         /// </summary>
         public bool SendBossConfirmationData(int gabchaId, string bossName, string confirmationType, string confirmationDate)
         {
-            return DataAccess.Execute("UPDATE gabcha SET status = 'boss-' || @p2, boss_name = @p1, boss_date = @p3 "
-                + "WHERE id = @p0 AND status = 'requested' AND @p2 IN ('confirmed', 'rejected')", gabchaId, bossName, confirmationType, confirmationDate);
+            return RequestSteps.BossDecides("gabcha", new Dictionary<string, string>
+                { ["id"] = gabchaId.ToString(), ["decision"] = confirmationType, ["boss_name"] = bossName, ["boss_date"] = confirmationDate });
         }
 
         /// <summary>

@@ -45,13 +45,11 @@ namespace BridaRa.RegistrationEntities.HumanResourceEntities
         }
 
         /// <summary>
-        /// Reads "id" and "decision" ('confirmed' or 'rejected') besides boss_name, boss_date, boss_comment; decides only a 'requested' row.
+        /// The boss decides a 'requested' row: see RequestSteps.BossDecides.
         /// </summary>
         public bool SendBossConfirmationData(Dictionary<string, string> bData)
         {
-            return DataAccess.Execute("UPDATE sinbet_egeda_mot_tureta SET status = 'boss-' || @p0, boss_name = @p1, boss_date = @p2, boss_comment = @p3"
-                + " WHERE id = @p4 AND status = 'requested' AND @p0 IN ('confirmed', 'rejected')", bData.GetValueOrDefault("decision"),
-                bData.GetValueOrDefault("boss_name"), bData.GetValueOrDefault("boss_date"), bData.GetValueOrDefault("boss_comment"), bData.GetValueOrDefault("id"));
+            return RequestSteps.BossDecides("sinbet_egeda_mot_tureta", bData);
         }
 
         public DataTable LoadSibetMotEgedaTuretaInformationForBoss(int smId)

@@ -75,13 +75,11 @@ namespace BridaRa.RegistrationEntities.HumanResourceEntities
         }
 
         /// <summary>
-        /// Reads "id" and "decision" ('confirmed' or 'rejected') besides boss_name, boss_date, boss_comment; decides only a 'requested' row.
+        /// The boss decides a 'requested' row: see RequestSteps.BossDecides.
         /// </summary>
         public bool SendBossWukilnaConfirmationData(Dictionary<string, string> bossData)
         {
-            return DataAccess.Execute("UPDATE wukilina SET status = 'boss-' || @p0, boss_name = @p1, boss_date = @p2, boss_comment = @p3"
-                + " WHERE id = @p4 AND status = 'requested' AND @p0 IN ('confirmed', 'rejected')", bossData.GetValueOrDefault("decision"),
-                bossData.GetValueOrDefault("boss_name"), bossData.GetValueOrDefault("boss_date"), bossData.GetValueOrDefault("boss_comment"), bossData.GetValueOrDefault("id"));
+            return RequestSteps.BossDecides("wukilina", bossData);
         }
 
         public DataTable LoadBossConfirmedWukilnaList()
