@@ -58,11 +58,11 @@ namespace BridaRa
             return true;
         }
 
-        /// <summary>Sets the row's keys that are columns of the table on the row whose id is row["id"].</summary>
+        /// <summary>Sets the row's keys that are columns of the table on the row whose id is row["id"]; with none, true when that row exists.</summary>
         public static bool Update(string table, Dictionary<string, string> row)
         {
             string[] columns = Columns(table, row).Where(c => c != "id").ToArray();
-            return row.ContainsKey("id") && Execute("UPDATE " + table + " SET " + string.Join(", ", columns.Select((c, i) => c + " = @p" + i))
+            return row.ContainsKey("id") && Execute("UPDATE " + table + " SET " + string.Join(", ", columns.Select((c, i) => c + " = @p" + i).DefaultIfEmpty("id = id"))
                 + " WHERE id = @p" + columns.Length, columns.Select(c => row[c]).Append(row["id"]).ToArray());
         }
 

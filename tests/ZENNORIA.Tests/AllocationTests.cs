@@ -89,9 +89,11 @@ public class AllocationTests : Database
         new ZENNORIA.RegistrationController.HouseTypeController().SaveHouseTypeData(Row("name", "Villa"));
         house.SaveHouseData(Row("house_type_id", "1", "code", "H1", "for_rent", "0"));
         house.SaveHouseData(Row("house_type_id", "1", "code", "H2", "for_rent", "1"));
+        new ZENNORIA.RegistrationController.HouseTypeController().SaveHouseTypeData(Row("name", "Office"));
+        house.SaveHouseData(Row("house_type_id", "2", "code", "H1", "for_rent", "0"));
         string abebe = Employee("Abebe"), almaz = Employee("Almaz");
         Assert.True(homes.SaveAlloacatedHouseData(Row("agelgay_id", abebe, "house_id", "1", "allocation_date", "2024-01-05")));
-        Assert.Empty(house.LoadFreeRentHouseInformation().Rows);
+        Assert.Equal("Office", Names(house.LoadFreeRentHouseInformation(), "house_type_name"));
         Assert.False(homes.SaveAlloacatedHouseData(Row("agelgay_id", almaz, "house_id", "1")));
         Assert.False(homes.SaveAlloacatedHouseData(Row("agelgay_id", almaz, "house_id", "2")));
         int id = Id(homes.LoadAllocatedouseInformation());

@@ -99,6 +99,8 @@ namespace ZENNORIA.Tests
             Assert.Equal("0944 0911 Gondar", Column(hr.LoadReferenceAdressData(1)) + " " + Rows(id));
             Assert.True(hr.UpdateReferenceWithNewPhone(Row("id", "1", "occupation", "Priest", "phone", "0955")));
             Assert.Equal("0944,0955", Column(hr.LoadReferenceAdressData(1)));
+            Assert.True(hr.UpdateReferenceWithNewPhone(Row("id", "1", "phone", "0977")));
+            Assert.Equal("0944,0955,0977", Column(hr.LoadReferenceAdressData(1)));
             Assert.True(hr.UpdateReferenceInformation(Row("id", "1", "full_name", "Bekele T", "phone", "0966")));
             DataRow family = hr.LoadFamilyInformation(1).Rows[0], reference = hr.LoadReferenceInformation().Rows[0];
             Assert.Equal(new object[] { "Sara T", "Wife", "Priest", "Abebe", "0966" }, new[] { family["full_name"],
