@@ -25,7 +25,7 @@ namespace BridaRa.AllocationEntities
                 DataTable house = houses.LoadHousData(Convert.ToInt32(haData.GetValueOrDefault("house_id")));
                 if (house.Rows.Count == 0 || !Equals(house.Rows[0]["for_rent"], 0L) || !Equals(house.Rows[0]["taken"], 0L)
                     || DataAccess.Insert("office_home_allocation", haData) == 0) return false;
-                return houses.UpdateHouseData(new Dictionary<string, string> { { "id", house.Rows[0]["id"].ToString() }, { "taken", "1" } });
+                return Asset_Wuset_Kiray_Sitota_Shiyach_Entity.SetTaken(house.Rows[0]["id"], "1");
             });
         }
 

@@ -162,9 +162,9 @@ namespace BridaRa.RegistrationEntities.AssetEntities
         }
 
         /// <summary>
-        /// Marks the transaction's own house taken or free, by its id: codes repeat across house types.
+        /// Marks a house taken or free by its id: codes repeat across house types.
         /// </summary>
-        private static bool SetTaken(object houseId, string taken)
+        internal static bool SetTaken(object houseId, string taken)
         {
             return new HouseEntity().UpdateHouseData(new Dictionary<string, string> { { "id", houseId.ToString() }, { "taken", taken } });
         }
