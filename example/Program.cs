@@ -19,12 +19,12 @@ namespace Example
             RegionController regions = new RegionController();
             if (regions.IsGivenRegionUnique("Amhara", "AM"))
                 regions.SaveRegion(new Dictionary<string, string> { ["name"] = "Amhara", ["code"] = "AM" });
-            string regionId = regions.loadRegonDdata().Rows[0]["id"].ToString();
+            string regionId = regions.loadRegonDdata().Select("name = 'Amhara'")[0]["id"].ToString();
 
             ZoneController zones = new ZoneController();
             if (zones.IsGivenDataUnique("West Gojjam", "WG", int.Parse(regionId)))
                 zones.SaveZone(new Dictionary<string, string> { ["name"] = "West Gojjam", ["code"] = "WG", ["region_id"] = regionId });
-            string zoneId = zones.loadZoneRegionData(int.Parse(regionId)).Rows[0]["id"].ToString();
+            string zoneId = zones.loadZoneRegionData(int.Parse(regionId)).Select("name = 'West Gojjam'")[0]["id"].ToString();
 
             WoredaController woredas = new WoredaController();
             if (woredas.IsGivenDataUnique("Bahir Dar Zuria", zoneId))

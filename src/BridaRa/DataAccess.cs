@@ -51,7 +51,7 @@ namespace BridaRa
             foreach (DataRow row in rows.Rows)
             {
                 Dictionary<string, string> values = rows.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "id" && !(row[c] is DBNull))
-                    .ToDictionary(c => c.ColumnName, c => Convert.ToString(row[c]));
+                    .ToDictionary(c => c.ColumnName, c => row[c] is DateTime d ? d.ToString("yyyy-MM-dd") : Convert.ToString(row[c]));
                 values[parentColumn] = parentId.ToString();
                 if (Insert(table, values) == 0) return false;
             }

@@ -112,9 +112,16 @@ namespace BridaRa
             return DataAccess.Update("role", roleInformation);
         }
 
+        /// <summary>
+        /// The identities that had the role are left with none, so that no later role takes its id over for them.
+        /// </summary>
         public bool DeleteRole(int roleId)
         {
-            return DataAccess.Execute("DELETE FROM role WHERE id = @p0", roleId);
+            return DataAccess.Transaction(() =>
+            {
+                DataAccess.Execute("UPDATE user_identity SET role_id = NULL WHERE role_id = @p0", roleId);
+                return DataAccess.Execute("DELETE FROM role WHERE id = @p0", roleId);
+            });
         }
 
         private static bool Matches(DataTable identity, string password)

@@ -162,9 +162,11 @@ public class AssetTests : Database
     [Fact]
     public void RentedHouseIsTakenAndFreeAgainOnReturn()
     {
-        int t = Request("2", House("H1", "1"), "1", column: "house_id");
+        int h = House("H1", "1"), t = Request("2", h, "1", column: "house_id"), again = Request("2", h, "1", column: "house_id");
         Approve(t);
+        Approve(again);
         Assert.True(Assure(t));
+        Assert.False(Assure(again));
         Assert.Empty(house.LoadUnRentedHouseInformation().Rows);
         Assert.Equal("H1", tr.LoadTransactionInformationForReturn(t).Rows[0]["house_code"]);
         Assert.False(tr.SaveRetuns(Row("id", S(t))));

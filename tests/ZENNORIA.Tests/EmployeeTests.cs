@@ -83,6 +83,10 @@ namespace ZENNORIA.Tests
             Assert.True(hr.UpdateAgelgayBasicData(Row("id", "1", "gender", "F"), Table("place", "Lalibela")));
             Assert.Equal("0955 Lalibela", Rows(id));
             Assert.False(hr.UpdateAgelgayBasicData(Row("id", "99", "gender", "F"), null));
+            DataTable abnet = Table("place", "Aksum");
+            abnet.Columns.Add("finish_date", typeof(DateTime));
+            abnet.Rows[0]["finish_date"] = new DateTime(2020, 6, 30);
+            Assert.True(hr.UpdateAgelgayBasicData(Row("id", "1"), abnet) && Column(hr.LoadAbnetData(id), "finish_date") == "2020-06-30");
             hr.RemovePhoneAdrees(id);
             hr.RemoveAbnetTemhrtoch(id);
             Assert.Equal(" ", Rows(id));

@@ -56,6 +56,9 @@ namespace ZENNORIA.Tests
             Assert.True(security.ChangePassword(identityId, "new"));
             Assert.False(security.IsUserExsist("abebe", "old"));
             Assert.True(security.IsUserExsist("abebe", "new"));
+            Assert.True(security.DeleteRole(1));
+            security.CreateRole(Row("name", "Guest"));
+            Assert.Equal(DBNull.Value, security.UploadIdentity("abebe", "new").Rows[0]["role_name"]);
         }
 
         [Fact]

@@ -62,7 +62,7 @@ namespace ZENNORIA.Tests
             int abebe = Hire("Abebe"), kebede = Hire("Kebede");
             Assert.Equal(kebede, ez.GetIdByFullName("Kebede"));
             ez.SaveEdgetZiwuwurData(Row("agelgay_id", abebe.ToString(), "change_type", "1", "salary", "2500"));
-            ez.SaveEdgetZiwuwurData(Row("agelgay_id", kebede.ToString(), "change_type", "2", "agelglot_zerf_id", "2"));
+            ez.SaveEdgetZiwuwurData(Row("agelgay_id", kebede.ToString(), "change_type", "2", "agelglot_zerf_id", "2", "salary", ""));
             ez.SaveEdgetZiwuwurData(Row("agelgay_id", abebe.ToString(), "change_type", "1", "salary", "9000"));
             ez.SaveEdgetZiwuwurData(Row("agelgay_id", kebede.ToString(), "change_type", "1", "salary", "9000"));
             Assert.True(ez.UpdateEdgetZiwuwurData(Row("id", "1", "salary", "2000")));
@@ -150,8 +150,9 @@ namespace ZENNORIA.Tests
             Assert.Equal("Abebe,Kebede", Names(al.LoadBossConfirmedAnnualLeave()));
             Assert.False(al.AssureAnnualLeave(HR(1), kebede));
             Assert.True(al.AssureAnnualLeave(HR(1), abebe));
+            hr.UpdateAnnualLeaveDays(kebede, 2, 1, "extra");
             Assert.True(al.AssureAnnualLeave(HR(2), kebede));
-            Assert.Equal(new[] { 15, 17 }, new[] { hr.GetAvailableDays(abebe), hr.GetAvailableDays(kebede) });
+            Assert.Equal(new[] { 15, 19 }, new[] { hr.GetAvailableDays(abebe), hr.GetAvailableDays(kebede) });
             Assert.Equal("Abebe,Kebede", Names(al.LoadOnAnnualLeaveList()));
             Assert.Equal("Abebe", Names(al.LoadDeadLinePassedList()));
             Assert.Empty(al.LoadDeadLinePassedList(2).Rows);

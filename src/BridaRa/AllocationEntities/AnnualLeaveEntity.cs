@@ -67,16 +67,16 @@ namespace BridaRa.AllocationEntities
         }
 
         /// <summary>
-        /// HR assures the 'boss-confirmed' leave bDate["id"] of the employee agId (bDate also holds hr_name, hr_date) and sets the
-        /// employee's available days to the leave's remaining_days, in one transaction.
+        /// HR assures the 'boss-confirmed' leave bDate["id"] of the employee agId (bDate also holds hr_name, hr_date) and takes its
+        /// requested_days off the employee's available days, in one transaction.
         /// </summary>
         public bool AssureAnnualLeave(Dictionary<string, string> bDate, int agId)
         {
             return DataAccess.Transaction(() =>
             {
                 if (!HRDecides(bDate, "assured", agId)) return false;
-                object remaining = DataAccess.Scalar("SELECT remaining_days FROM annual_leave WHERE id = @p0", bDate["id"]);
-                return DataAccess.Update("agelgay", new Dictionary<string, string> { ["id"] = agId.ToString(), ["available_days"] = Convert.ToString(remaining) });
+                return DataAccess.Execute("UPDATE agelgay SET available_days = coalesce(available_days, 0) - (SELECT requested_days FROM annual_leave WHERE id = @p1) WHERE id = @p0",
+                    agId, bDate["id"]);
             });
         }
 

@@ -76,7 +76,7 @@ namespace BridaRa.RegistrationEntities.AssetEntities
 
         /// <summary>
         /// Hands a 'finance-confirmed' row out: a material's available quantity falls by the quantity (false when too few
-        /// are left), a house is marked taken.
+        /// are left), a house is marked taken (false when it is taken already).
         /// </summary>
         public bool AssureTransaction(string name, int tId, string skConDate)
         {
@@ -152,7 +152,7 @@ namespace BridaRa.RegistrationEntities.AssetEntities
 
         private static bool HandOut(DataRow t)
         {
-            if (t["house_id"] != DBNull.Value) return SetTaken(t["house_id"], "1");
+            if (t["house_id"] != DBNull.Value) return DataAccess.Execute("UPDATE house SET taken = 1 WHERE id = @p0 AND taken = 0", t["house_id"]);
             QusaquseInformationEntity material = new QusaquseInformationEntity();
             int quseId = Convert.ToInt32(t["qusaquse_id"]);
             int left = Convert.ToInt32(material.LoadQuseInformation(quseId).Rows[0]["available_quantity"]) - Convert.ToInt32(t["quantity"]);

@@ -89,14 +89,14 @@ namespace BridaRa.RegistrationEntities.HumanResourceEntities
 
         /// <summary>
         /// HR assures a 'boss-confirmed' request (bData: "id", hr_name, hr_date) and gives the employee its department and salary
-        /// (those not given stay as they are), in one transaction.
+        /// (those not given or left blank stay as they are), in one transaction.
         /// </summary>
         public bool AssureEdgetZiwuwuwr(Dictionary<string, string> bData)
         {
             return DataAccess.Transaction(() =>
             {
                 if (!HRDecides(bData, "assured")) return false;
-                DataRow row = DataAccess.Query("SELECT e.agelgay_id, coalesce(e.agelglot_zerf_id, a.agelglot_zerf_id, 0), coalesce(e.salary, a.salary, 0) "
+                DataRow row = DataAccess.Query("SELECT e.agelgay_id, coalesce(nullif(e.agelglot_zerf_id, ''), a.agelglot_zerf_id, 0), coalesce(nullif(e.salary, ''), a.salary, 0) "
                     + "FROM edget_ziwuwur e LEFT JOIN agelgay a ON a.id = e.agelgay_id WHERE e.id = @p0", bData["id"]).Rows[0];
                 new AgelgayInformationEntity().SetSiraZerfSalary(Convert.ToInt32(row[0]), Convert.ToInt32(row[1]), Convert.ToDecimal(row[2]));
                 return true;
