@@ -100,5 +100,8 @@ public class AllocationTests : Database
         Assert.True(homes.UpdateAlloacatedHouseData(Row("id", id.ToString(), "agelgay_id", almaz)));
         DataRow row = Assert.Single(homes.LoadAllocatedouseInformation(id).Rows.Cast<DataRow>());
         Assert.Equal(new object[] { "Almaz", "H1", "Villa" }, new[] { row["agelgay_name"], row["house_code"], row["house_type_name"] });
+        Assert.False(homes.UpdateAlloacatedHouseData(Row("id", id.ToString(), "house_id", "2")));
+        Assert.True(homes.UpdateAlloacatedHouseData(Row("id", id.ToString(), "house_id", "3")));
+        Assert.Equal("Villa", Names(house.LoadFreeRentHouseInformation(), "house_type_name"));
     }
 }

@@ -39,9 +39,19 @@ namespace BridaRa.AllocationEntities
             return DataAccess.Query(Select + "WHERE o.id = @p0", id);
         }
 
+        /// <summary>
+        /// A new haData["house_id"] must be free, as in SaveAlloacatedHouseData: it is marked taken and the old house free, in one transaction.
+        /// </summary>
         public bool UpdateAlloacatedHouseData(Dictionary<string, string> haData)
         {
-            return DataAccess.Update("office_home_allocation", haData);
+            return DataAccess.Transaction(() =>
+            {
+                object old = DataAccess.Scalar("SELECT house_id FROM office_home_allocation WHERE id = @p0", haData.GetValueOrDefault("id"));
+                if (!DataAccess.Update("office_home_allocation", haData)) return false;
+                return !haData.ContainsKey("house_id") || Convert.ToString(old) == haData["house_id"]
+                    || DataAccess.Execute("UPDATE house SET taken = 1 WHERE id = @p0 AND for_rent = 0 AND taken = 0", haData["house_id"])
+                    && Asset_Wuset_Kiray_Sitota_Shiyach_Entity.SetTaken(old, "0");
+            });
         }
     }
 }
