@@ -19,14 +19,7 @@ namespace BridaRa.AllocationEntities
         /// </summary>
         public bool SaveAlloacatedHouseData(Dictionary<string, string> haData)
         {
-            HouseEntity houses = new HouseEntity();
-            return DataAccess.Transaction(() =>
-            {
-                DataTable house = houses.LoadHousData(Convert.ToInt32(haData.GetValueOrDefault("house_id")));
-                if (house.Rows.Count == 0 || !Equals(house.Rows[0]["for_rent"], 0L) || !Equals(house.Rows[0]["taken"], 0L)
-                    || DataAccess.Insert("office_home_allocation", haData) == 0) return false;
-                return Asset_Wuset_Kiray_Sitota_Shiyach_Entity.SetTaken(house.Rows[0]["id"], "1");
-            });
+            return DataAccess.Transaction(() => DataAccess.Insert("office_home_allocation", haData) > 0 && TakeFreeHouse(haData.GetValueOrDefault("house_id")));
         }
 
         public DataTable LoadAllocatedouseInformation()
@@ -49,9 +42,16 @@ namespace BridaRa.AllocationEntities
                 object old = DataAccess.Scalar("SELECT house_id FROM office_home_allocation WHERE id = @p0", haData.GetValueOrDefault("id"));
                 if (!DataAccess.Update("office_home_allocation", haData)) return false;
                 return !haData.ContainsKey("house_id") || Convert.ToString(old) == haData["house_id"]
-                    || DataAccess.Execute("UPDATE house SET taken = 1 WHERE id = @p0 AND for_rent = 0 AND taken = 0", haData["house_id"])
-                    && Asset_Wuset_Kiray_Sitota_Shiyach_Entity.SetTaken(old, "0");
+                    || TakeFreeHouse(haData["house_id"]) && Asset_Wuset_Kiray_Sitota_Shiyach_Entity.SetTaken(old, "0");
             });
+        }
+
+        /// <summary>
+        /// Marks the house taken; false unless it is free (given free, for_rent 0, and not taken).
+        /// </summary>
+        private static bool TakeFreeHouse(object houseId)
+        {
+            return DataAccess.Execute("UPDATE house SET taken = 1 WHERE id = @p0 AND for_rent = 0 AND taken = 0", houseId);
         }
     }
 }
