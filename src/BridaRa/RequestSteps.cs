@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace BridaRa
 {
     /// <summary>
-    /// The step that every request passing through the boss shares (design.md): the boss decides a 'requested' row only.
+    /// The step that every request passing through the boss shares: the boss decides a 'requested' row only.
     /// </summary>
     internal static class RequestSteps
     {
