@@ -21,10 +21,10 @@ namespace ZENNORIA.LookUpControllers
             return kEntity.IsGivenDataUnique(name);
         }
 
-        public bool SaveKifyaNamesData(Dictionary<string,string> nameDate)
+        public bool SaveKifyaNamesData(Dictionary<string,string> nameData)
         {
             KifyaNamesEntities kEntity = new KifyaNamesEntities();
-            return kEntity.SaveKifyaNamesData(nameDate);
+            return kEntity.SaveKifyaNamesData(nameData);
         }
 
         /// <summary>

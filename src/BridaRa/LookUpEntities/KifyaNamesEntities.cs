@@ -15,9 +15,9 @@ namespace BridaRa.LookUpEntities
             return DataAccess.Query("SELECT * FROM kifya_name WHERE id = @p0", id);
         }
 
-        public bool SaveKifyaNamesData(Dictionary<string, string> nameDate)
+        public bool SaveKifyaNamesData(Dictionary<string, string> nameData)
         {
-            return DataAccess.Insert("kifya_name", nameDate) > 0;
+            return DataAccess.Insert("kifya_name", nameData) > 0;
         }
 
         public bool UpdateKifyaNameData(Dictionary<string, string> kfyaNames)

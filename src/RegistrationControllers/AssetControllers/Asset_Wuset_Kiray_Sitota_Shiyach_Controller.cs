@@ -78,14 +78,10 @@ namespace ZENNORIA.RegistrationControllers.AssetControllers
             Asset_Wuset_Kiray_Sitota_Shiyach_Entity e = new Asset_Wuset_Kiray_Sitota_Shiyach_Entity();
             return e.LoadTransactionInformationWaiting();
         }
-        /// <summary>
-        /// The id parameter is named with the single character ደ; callers using named arguments
-        /// must write that name.
-        /// </summary>
-        public bool CancelTransactionRequest(string skName, int ደ, string skCconfirmationDate)
+        public bool CancelTransactionRequest(string skName, int tId, string skCconfirmationDate)
         {
             Asset_Wuset_Kiray_Sitota_Shiyach_Entity e = new Asset_Wuset_Kiray_Sitota_Shiyach_Entity();
-            return e.CancelTransactionRequest(skName,ደ, skCconfirmationDate);
+            return e.CancelTransactionRequest(skName,tId, skCconfirmationDate);
         }
         public DataTable LoadBorrowedAndRentedListTransactions()
         {

@@ -89,10 +89,10 @@ namespace ZENNORIA.RegistrationControllers.HumanResourceControllers
         /// <summary>
         /// The date is passed as a string, so its format must match what the entity expects.
         /// </summary>
-        public Boolean AssureSMEData(string HRName, string data, int id)
+        public Boolean AssureSMEData(string HRName, string date, int id)
         {
             Sinbet_Egeda_Mot_Tureta_Entity sm = new Sinbet_Egeda_Mot_Tureta_Entity();
-            return sm.AssureSMEData(HRName, data, id);
+            return sm.AssureSMEData(HRName, date, id);
         }
         public Boolean CancelSMETRequest(string date, int id)
         { 

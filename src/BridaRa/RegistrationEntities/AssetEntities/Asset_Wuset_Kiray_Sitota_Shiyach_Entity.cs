@@ -83,9 +83,9 @@ namespace BridaRa.RegistrationEntities.AssetEntities
             return DataAccess.Transaction(() => Close(name, tId, skConDate, "assured") && HandOut(LoadTransactionInformation(tId).Rows[0]));
         }
 
-        public bool CancelTransactionRequest(string skName, int ደ, string skCconfirmationDate)
+        public bool CancelTransactionRequest(string skName, int tId, string skCconfirmationDate)
         {
-            return Close(skName, ደ, skCconfirmationDate, "cancelled");
+            return Close(skName, tId, skCconfirmationDate, "cancelled");
         }
 
         /// <summary>

@@ -90,12 +90,12 @@ namespace BridaRa.RegistrationEntities.HumanResourceEntities
         /// <summary>
         /// HR assures a 'boss-confirmed' request: the employee becomes inactive, in one transaction.
         /// </summary>
-        public Boolean AssureSMEData(string HRName, string data, int id)
+        public Boolean AssureSMEData(string HRName, string date, int id)
         {
             return DataAccess.Transaction(() =>
             {
                 if (!DataAccess.Execute("UPDATE sinbet_egeda_mot_tureta SET status = 'assured', hr_name = @p0, hr_date = @p1 WHERE id = @p2 AND status = 'boss-confirmed'",
-                    HRName, data, id)) return false;
+                    HRName, date, id)) return false;
                 int agelgayId = Convert.ToInt32(DataAccess.Scalar("SELECT agelgay_id FROM sinbet_egeda_mot_tureta WHERE id = @p0", id));
                 new AgelgayInformationEntity().SetAgelgayActivinessStatus(agelgayId, id);
                 return true;
