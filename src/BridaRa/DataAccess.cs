@@ -51,7 +51,7 @@ namespace BridaRa
             foreach (DataRow row in rows.Rows)
             {
                 Dictionary<string, string> values = rows.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "id" && !(row[c] is DBNull))
-                    .ToDictionary(c => c.ColumnName, c => row[c] is DateTime d ? d.ToString("yyyy-MM-dd") : Convert.ToString(row[c]));
+                    .ToDictionary(c => c.ColumnName, c => Convert.ToString(Bound(row[c])));
                 values[parentColumn] = parentId.ToString();
                 if (Insert(table, values) == 0) return false;
             }
@@ -90,9 +90,12 @@ namespace BridaRa
             using SqliteConnection own = current == null ? Open() : null;
             using SqliteCommand cmd = new SqliteCommand(sql, own ?? current.Connection, current);
             for (int i = 0; i < args.Length; i++)
-                cmd.Parameters.AddWithValue("@p" + i, args[i] is DateTime d ? d.ToString("yyyy-MM-dd") : args[i] ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@p" + i, Bound(args[i]));
             return body(cmd);
         }
+
+        /// <summary>A value as it is stored: a DateTime as its date text, null as NULL.</summary>
+        private static object Bound(object value) => value is DateTime d ? d.ToString("yyyy-MM-dd") : value ?? DBNull.Value;
 
         private static SqliteConnection Open()
         {
