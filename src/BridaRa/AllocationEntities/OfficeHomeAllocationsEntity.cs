@@ -42,7 +42,7 @@ namespace BridaRa.AllocationEntities
                 object old = DataAccess.Scalar("SELECT house_id FROM office_home_allocation WHERE id = @p0", haData.GetValueOrDefault("id"));
                 if (!DataAccess.Update("office_home_allocation", haData)) return false;
                 return !haData.ContainsKey("house_id") || Convert.ToString(old) == haData["house_id"]
-                    || TakeFreeHouse(haData["house_id"]) && Asset_Wuset_Kiray_Sitota_Shiyach_Entity.SetTaken(old, "0");
+                    || TakeFreeHouse(haData["house_id"]) && Asset_Wuset_Kiray_Sitota_Shiyach_Entity.FreeHouse(old);
             });
         }
 

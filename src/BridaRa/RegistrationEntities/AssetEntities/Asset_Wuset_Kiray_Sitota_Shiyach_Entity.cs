@@ -126,7 +126,7 @@ namespace BridaRa.RegistrationEntities.AssetEntities
         /// </summary>
         public bool SaveHouseRetuns(int zwId, string retDate, string houseCode, string comment, int skId)
         {
-            return DataAccess.Transaction(() => Return(zwId, retDate, comment, skId, true) && SetTaken(LoadTransactionInformation(zwId).Rows[0]["house_id"], "0"));
+            return DataAccess.Transaction(() => Return(zwId, retDate, comment, skId, true) && FreeHouse(LoadTransactionInformation(zwId).Rows[0]["house_id"]));
         }
 
         public DataTable LoadTransactionInformationForPermissionLetter(int transactionId)
@@ -162,11 +162,11 @@ namespace BridaRa.RegistrationEntities.AssetEntities
         }
 
         /// <summary>
-        /// Marks a house taken or free by its id: codes repeat across house types.
+        /// Marks a house free by its id: codes repeat across house types.
         /// </summary>
-        internal static bool SetTaken(object houseId, string taken)
+        internal static bool FreeHouse(object houseId)
         {
-            return new HouseEntity().UpdateHouseData(new Dictionary<string, string> { { "id", houseId.ToString() }, { "taken", taken } });
+            return new HouseEntity().UpdateHouseData(new Dictionary<string, string> { { "id", houseId.ToString() }, { "taken", "0" } });
         }
 
         private static bool Return(int id, string date, string comment, object storeKeeperId, bool house)
